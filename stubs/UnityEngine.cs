@@ -149,6 +149,7 @@ namespace UnityEngine
 		}
 
 		public static void DrawTexture(Rect position, Texture image) { Draw(position, image.name); }
+		public static void Label(Rect position, string text, GUIStyle style) { Draw(position, text); }
 
 		public static bool Button(Rect position, string text, GUIStyle style)
 		{

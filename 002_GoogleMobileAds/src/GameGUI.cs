@@ -164,6 +164,8 @@ public class GameGUI : MonoBehaviour
 		manuStyle.normal.background = manuTexture;
 		resumeStyle.normal.background = resumeTexture;
 		quitStyle.normal.background=quitTexture;
+		yesStyle.normal.background=yesTexure;
+		noStyle.normal.background=noTexture;
 		
 		bestTimeStyle.font = bubble;
 		// Font size follows screen height, e.g. 1080 px gives 51 (integer division).
@@ -353,6 +355,7 @@ public class GameGUI : MonoBehaviour
 			string bestTime = string.Format("{0:00}:{1:00}:{2:00}", BestTime/60, BestTime%60, ((BestTime*100)%100));
 			
 			GUI.DrawTexture(rectTitle,titleTexture);
+			GUI.Label(new Rect(BestTimePos.x,BestTimePos.y,BestTimePos.width,BestTimePos.height),bestTime,bestTimeStyle);
 			
 			if(GUI.Button(rectMoreapps,"",moreAppsStyle))
 			{
