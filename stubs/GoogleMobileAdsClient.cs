@@ -1,5 +1,6 @@
 // Stand-in for the Google Mobile Ads platform SDK (the native side of the plugin): keeps each ad's
-// state and prints it as it changes.
+// state and prints it as it changes. Billing answers unpaid: only a test's own Purchase call starts
+// a purchase.
 using System;
 using GoogleMobileAds.Api;
 
@@ -53,6 +54,24 @@ namespace GoogleMobileAds.Common
 		{
 			this.listener = listener;
 			this.androidPublicKey = androidPublicKey;
+		}
+
+		/// <summary>
+		/// A purchase of sku started from the ad: the app's listener checks it, and a valid one is
+		/// handed back finished, for the app to complete.
+		/// </summary>
+		internal void Purchase(string sku)
+		{
+			if (listener.FireIsValidPurchase(sku))
+				listener.FireOnInAppPurchaseFinished(new PurchaseResult { ProductId = sku });
+		}
+
+		internal class PurchaseResult : IInAppPurchaseResult
+		{
+			public string ProductId { get; set; }
+			public bool finished;
+
+			public void FinishPurchase() { finished = true; }
 		}
 	}
 }
