@@ -10,7 +10,7 @@ namespace GoogleMobileAds.Common
 	{
 		string ad;
 		string state;
-		internal IInAppPurchaseListener listener;
+		IInAppPurchaseListener listener;
 		internal string androidPublicKey;
 
 		void Set(string newState)
