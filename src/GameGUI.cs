@@ -19,7 +19,7 @@ public class GameGUI : MonoBehaviour
 	private Position manuPos;
 	private Rect accelRect;
 	private Rect reverseRect;
-	private Rect touchBreakRect;
+	private Rect touchReverseRect;
 	private Rect touchAccelRect;
 	public Texture2D accelImage;
 	public Texture2D reverseImage;
@@ -74,7 +74,7 @@ public class GameGUI : MonoBehaviour
 	public static bool backgroundMusic;
 #region AddMob Additions
 
-	bool isAdmobIntersialIsShowingOnEnd=false;
+	bool isInterstitialShownOnQuit=false;
 	public GoogleMobileAdsScript googleMobileAdsScript;
 	public  StartAppAds startAppAds ;
 	
@@ -100,7 +100,7 @@ public class GameGUI : MonoBehaviour
 	int i=10;
 	/// <summary>
 	/// Ads are requested here so one has a chance to be loaded before the quit dialog first calls
-	/// ShowAdInstertetial.
+	/// ShowAdInterstitial.
 	/// </summary>
 	void Awake()
 	{
@@ -221,7 +221,7 @@ public class GameGUI : MonoBehaviour
 		// Touch positions have their origin at the bottom left and GUI rects at the top left, so y
 		// is flipped: touchY = Screen.height - guiY - height.
 		touchAccelRect=new Rect(accelPos.x,Screen.height-accelPos.y-accelPos.height,accelPos.width,accelPos.height);
-		touchBreakRect=new Rect(reversePos.x,Screen.height-reversePos.y-reversePos.height,reversePos.width,reversePos.height);
+		touchReverseRect=new Rect(reversePos.x,Screen.height-reversePos.y-reversePos.height,reversePos.width,reversePos.height);
 		
 		//New UI Calculations
 		rectFullScreen=new Rect(0,0,Screen.width,Screen.height);
@@ -268,7 +268,7 @@ public class GameGUI : MonoBehaviour
 					accelStatus=false;
 					print("accelStatus"+accelStatus);
 				}
-				if(touchBreakRect.Contains(Input.GetTouch(0).position))
+				if(touchReverseRect.Contains(Input.GetTouch(0).position))
 				{
 					reverseStatus=true;
 					print("reverseStatus"+reverseStatus);
@@ -417,10 +417,10 @@ public class GameGUI : MonoBehaviour
 					GUI.DrawTexture(rectQuitDialog,quitTexture);
 					// The flag lets only one ad show while the dialog stays open; it is cleared
 					// when the dialog closes, so every reopening tries again.
-					if(!isAdmobIntersialIsShowingOnEnd)
+					if(!isInterstitialShownOnQuit)
 					{
-						isAdmobIntersialIsShowingOnEnd =true;
-						ShowAdInstertetial();
+						isInterstitialShownOnQuit =true;
+						ShowAdInterstitial();
 					}
 					//yes
 					if(GUI.Button(new Rect(yesPos.x,yesPos.y,yesPos.width * 0.8f,yesPos.height),"",yesStyle))//yesStyle
@@ -436,7 +436,7 @@ public class GameGUI : MonoBehaviour
 				}
 				else
 				{
-					isAdmobIntersialIsShowingOnEnd=false;
+					isInterstitialShownOnQuit=false;
 				}
 		}
 		
@@ -462,7 +462,7 @@ public class GameGUI : MonoBehaviour
 		i = PlayerPrefs.GetInt("GameFirstInstallation",0);
 	}
 	//ADDMOB INTERTESITIAL CODE
-	void ShowAdInstertetial()
+	void ShowAdInterstitial()
 	{
 		// Even counts prefer AdMob and odd counts prefer StartApp, with the other network as a
 		// fallback. The counter advances only when the preferred network shows, so a fallback
