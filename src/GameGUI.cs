@@ -453,13 +453,9 @@ public class GameGUI : MonoBehaviour
 		BestTime = PlayerPrefs.GetInt("BestTimeLap",0);
 	}
 	
-	/// <summary>
-	/// The assignment to i changes only the parameter and not the field i.
-	/// </summary>
-	public static void UpdateTurns(int i)
+	public static void UpdateTurns(int turns)
 	{
-		PlayerPrefs.SetInt("GameFirstInstallation", i);
-		i = PlayerPrefs.GetInt("GameFirstInstallation",0);
+		PlayerPrefs.SetInt("GameFirstInstallation", turns);
 	}
 	//ADDMOB INTERTESITIAL CODE
 	void ShowAdInterstitial()
